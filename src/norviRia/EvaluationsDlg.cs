@@ -13,7 +13,7 @@ namespace norviRia
 
 		public vsoftware_comman_api.Lisense lc { get; set; }
 
-		public vsoftware_comman_api.Product pd { get; set; }
+		public Product pd { get; set; }
 
 		public vsoftware_comman_api.LicenseLib _licenseLib { get; set; }
 
@@ -114,7 +114,7 @@ namespace norviRia
 
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(norviRia.EvaluationsDlg));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EvaluationsDlg));
 			this.ChoiseProduct = new System.Windows.Forms.Label();
 			this.panel1 = new System.Windows.Forms.Panel();
 			this.EvaWebSite = new System.Windows.Forms.Label();

@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Net;
 using norviRia;
+using vsoftware_comman_api;
 
 namespace norviRia
 {

@@ -1,5 +1,6 @@
 using Aspose.Email.Mapi;
 using Aspose.Email.Storage.Pst;
+using LumiSoft.Net.Mime;
 using MRG.Controls.UI;
 using System;
 using System.Collections;
@@ -119,7 +120,7 @@ namespace norviRia
         /// folderInfo.EntryId locates the folder in the source file.
         /// </summary>
         public List<clsFolderList> FolderList { get; set; }
-        public vsoftware_comman_api.Product pd { get; set; }
+        public Product pd { get; set; }
         public List<string> LstSpecialCharaters { get; set; }
         /// <summary>
         /// Directory for the temporary EML files of the MBOX export; each file is deleted after it
@@ -185,7 +186,7 @@ namespace norviRia
                 // after it.
                 try
                 {
-                    pst.CreatePredefinedFolder("Calendar", StandardIpmFolder.Appointment);
+                    pst.CreatePredefinedFolder("Calendar", StandardIpmFolder.Appointments);
                     pst.CreatePredefinedFolder("Contacts", StandardIpmFolder.Contacts);
                     pst.CreatePredefinedFolder("Journal", StandardIpmFolder.Journal);
                     pst.CreatePredefinedFolder("Inbox", StandardIpmFolder.Inbox);
@@ -1646,7 +1647,7 @@ namespace norviRia
                             // Mboxrd is the MBOX variant that quotes body lines beginning with
                             // "From " (after any '>' characters) by adding a '>', so they are not
                             // read as message separators.
-                            mbox = new Aspose.Email.Storage.Mbox.MboxrdStorageWriter(destMbox, false);
+                            mbox = new Aspose.Email.Storage.Mbox.MboxrdStorageWriter(destMbox, new Aspose.Email.Storage.Mbox.MboxSaveOptions { FromShouldBeEscaped = true });
                         }
 
                         foreach (clsFolderList item in this.FolderList)
@@ -1666,10 +1667,10 @@ namespace norviRia
                                     // folder can map to different directory names in different
                                     // modes. PathCombine also drops the leading backslash of the
                                     // folder path, which Path.Combine would treat as rooted.
-                                    string destPath = PathCombine(destinationPath, CleanFileName(folderInfo.RetrieveFullPath().ToString()));
                                     // Forward slashes left in display names would act as extra
-                                    // path separators on Windows.
-                                    destPath = destPath.Replace("/", " ");
+                                    // path separators, so they are replaced in the folder part only:
+                                    // the destination itself may contain them (it does under Mono).
+                                    string destPath = PathCombine(destinationPath, CleanFileName(folderInfo.RetrieveFullPath().ToString()).Replace("/", " "));
                                     this.tempLog = new savingLogProgress();
                                     this.tempLog.mailbox_name = this.DestinationStoreName;
                                     this.tempLog.folder_path = folderInfo.RetrieveFullPath().ToString();
@@ -1701,7 +1702,7 @@ namespace norviRia
                                             destMbox = PathCombine(destPath, CleanFileName(mboxFileName) + ".mbox");
                                             // Replaces the previous folder's writer, which was
                                             // disposed at the end of that folder.
-                                            mbox = new Aspose.Email.Storage.Mbox.MboxrdStorageWriter(destMbox, false);
+                                            mbox = new Aspose.Email.Storage.Mbox.MboxrdStorageWriter(destMbox, new Aspose.Email.Storage.Mbox.MboxSaveOptions { FromShouldBeEscaped = true });
                                         }
                                         try
                                         {

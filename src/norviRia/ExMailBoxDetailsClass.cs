@@ -1,0 +1,9 @@
+namespace norviRia
+{
+    /// <summary>
+    /// Named only as the type of lists that the export dialog declares; it holds nothing.
+    /// </summary>
+    public class ExMailBoxDetailsClass
+    {
+    }
+}
