@@ -67,10 +67,11 @@ public class StartTests
     [Fact]
     public void BuyNowHandsTheBuyUrlToTheSystem()
     {
-        // Mono starts a URL as the program of that name found on PATH (its fallback to
-        // xdg-open never runs), so a recorder at that name, first on PATH, sees what was handed on.
+        // A stand-in for the desktop's URL opener, first on PATH, records what it is given.
         string dir = SampleMailbox.NewDirectory();
         string opened = Path.Combine(dir, "opened");
+        File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"" + opened + "\"\n");
+        Process.Start("chmod", "+x " + Path.Combine(dir, "xdg-open")).WaitForExit();
         string path = Environment.GetEnvironmentVariable("PATH");
         Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
         string buyUrl = null;
@@ -80,10 +81,6 @@ public class StartTests
                 Ui.On<EvaluationsDlg>(d =>
                 {
                     buyUrl = d.pd.pd_buyurl;
-                    string recorder = Path.Combine(dir, buyUrl);
-                    Directory.CreateDirectory(Path.GetDirectoryName(recorder));
-                    File.WriteAllText(recorder, "#!/bin/sh\necho \"$0\" > \"" + opened + "\"\n");
-                    Process.Start("chmod", "+x \"" + recorder + "\"").WaitForExit();
                     Ui.Click(d, "EvaBuyNow");
                     Ui.Click(d, "EvaNext");
                 }),
@@ -98,6 +95,6 @@ public class StartTests
             Thread.Sleep(100);
         }
         Assert.StartsWith("http://www.mailtools.example", buyUrl);
-        Assert.EndsWith(buyUrl.Substring("http://".Length), File.ReadAllText(opened).Trim());
+        Assert.Equal(buyUrl, File.ReadAllText(opened).Trim());
     }
 }

@@ -59,7 +59,15 @@ namespace norviRia
 		{
 			if (pd.pd_buyurl != "")
 			{
-				System.Diagnostics.Process.Start(pd.pd_buyurl);
+				// Mono cannot start a URL by itself on Linux, so the desktop's opener is asked there.
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+				{
+					System.Diagnostics.Process.Start("xdg-open", pd.pd_buyurl);
+				}
+				else
+				{
+					System.Diagnostics.Process.Start(pd.pd_buyurl);
+				}
 			}
 		}
 
