@@ -29,15 +29,7 @@ public class ExportTests
     private static ExportRun Export(Action<SaveostpstOptions> choose, Action<MainWindow> beforeExport = null)
     {
         ExportRun run = new ExportRun();
-        Ui.Run(() => new MainWindow(), 300,
-            Ui.On<EvaluationsDlg>(d => Ui.Click(d, "EvaNext")),
-            Ui.On<MainWindow>(m => Ui.Click(m, "OpenBtn")),
-            Ui.Choose(SampleMailbox.Path),
-            Ui.On<MainWindow>(m =>
-            {
-                beforeExport?.Invoke(m);
-                Ui.Click(m, "ExportBtn");
-            }, m => Ui.Get<Button>(m, "ExportBtn").Enabled),
+        Ui.Run(() => new MainWindow(), 300, ToExportDialog(beforeExport,
             Ui.On<SaveostpstOptions>(o => Ui.Click(o, "button1")),
             Ui.Choose(run.Destination),
             Ui.On<SaveostpstOptions>(o =>
@@ -57,8 +49,27 @@ public class ExportTests
                 run.Status = Ui.Get<Label>(o, "toolStripStatusL1").Text;
                 Ui.Click(o, "button3");
             }),
-            Ui.On<MainWindow>(m => m.Close()));
+            Ui.On<MainWindow>(m => m.Close())));
         return run;
+    }
+
+    /// <summary>
+    /// Continues past the evaluation dialog, opens the sample file, calls beforeExport on the
+    /// main window and opens the export dialog; then the steps that follow.
+    /// </summary>
+    private static Ui.Step[] ToExportDialog(Action<MainWindow> beforeExport, params Ui.Step[] then)
+    {
+        return new[]
+        {
+            Ui.On<EvaluationsDlg>(d => Ui.Click(d, "EvaNext")),
+            Ui.On<MainWindow>(m => Ui.Click(m, "OpenBtn")),
+            Ui.Choose(SampleMailbox.Path),
+            Ui.On<MainWindow>(m =>
+            {
+                beforeExport?.Invoke(m);
+                Ui.Click(m, "ExportBtn");
+            }, m => Ui.Get<Button>(m, "ExportBtn").Enabled)
+        }.Concat(then).ToArray();
     }
 
     private static Action<SaveostpstOptions> Format(string radio)
@@ -118,11 +129,7 @@ public class ExportTests
     {
         List<string> messages = new List<string>();
         int logRows = -1;
-        Ui.Run(() => new MainWindow(), 120,
-            Ui.On<EvaluationsDlg>(d => Ui.Click(d, "EvaNext")),
-            Ui.On<MainWindow>(m => Ui.Click(m, "OpenBtn")),
-            Ui.Choose(SampleMailbox.Path),
-            Ui.On<MainWindow>(m => Ui.Click(m, "ExportBtn"), m => Ui.Get<Button>(m, "ExportBtn").Enabled),
+        Ui.Run(() => new MainWindow(), 120, ToExportDialog(null,
             Ui.On<SaveostpstOptions>(o => Ui.Click(o, "SaveMailboxBtn")),
             Ui.Message("", messages),
             Ui.On<SaveostpstOptions>(o =>
@@ -130,7 +137,7 @@ public class ExportTests
                 logRows = Ui.Get<Paravit.FastObjectListView>(o, "fastObjectListView1").GetItemCount();
                 Ui.Click(o, "button3");
             }),
-            Ui.On<MainWindow>(m => m.Close()));
+            Ui.On<MainWindow>(m => m.Close())));
         Assert.Equal(new[] { "Please select destination path where you want to save mailbox" }, messages);
         Assert.Equal(0, logRows);
     }
@@ -141,11 +148,7 @@ public class ExportTests
         string destination = SampleMailbox.NewDirectory();
         List<string> messages = new List<string>();
         bool dialogOpen = true;
-        Ui.Run(() => new MainWindow(), 120,
-            Ui.On<EvaluationsDlg>(d => Ui.Click(d, "EvaNext")),
-            Ui.On<MainWindow>(m => Ui.Click(m, "OpenBtn")),
-            Ui.Choose(SampleMailbox.Path),
-            Ui.On<MainWindow>(m => Ui.Click(m, "ExportBtn"), m => Ui.Get<Button>(m, "ExportBtn").Enabled),
+        Ui.Run(() => new MainWindow(), 120, ToExportDialog(null,
             Ui.On<SaveostpstOptions>(o => Ui.Click(o, "button1")),
             Ui.Choose(destination),
             Ui.On<SaveostpstOptions>(o => Ui.Click(o, "SaveMailboxBtn")),
@@ -155,7 +158,7 @@ public class ExportTests
             {
                 dialogOpen = Application.OpenForms.OfType<SaveostpstOptions>().Any(o => o.Visible);
                 m.Close();
-            }, m => !Application.OpenForms.OfType<SaveostpstOptions>().Any(o => o.Visible)));
+            }, m => !Application.OpenForms.OfType<SaveostpstOptions>().Any(o => o.Visible))));
         Assert.False(dialogOpen);
         Assert.Single(messages);
         Assert.True(Directory.GetFiles(destination, "*.mbox", SearchOption.AllDirectories).Sum(MboxMessages) < 33);
