@@ -14,6 +14,7 @@ public class ExportTests
         public string Destination = SampleMailbox.NewDirectory();
         public List<string> Messages = new List<string>();
         public List<string[]> Log = new List<string[]>();
+        public List<string> Progress = new List<string>();
         public string Status;
 
         public string[] Files(string pattern = "*")
@@ -35,6 +36,8 @@ public class ExportTests
             Ui.On<SaveostpstOptions>(o =>
             {
                 choose(o);
+                ProgressBar bar = Ui.Get<ProgressBar>(o, "progressBar1");
+                Ui.Get<Label>(o, "toolStripStatusL1").TextChanged += (s, e) => run.Progress.Add(bar.Value + " " + ((Label)s).Text);
                 Ui.Click(o, "SaveMailboxBtn");
             }),
             Ui.Message("trail version", run.Messages),
@@ -103,6 +106,8 @@ public class ExportTests
         Assert.Equal(new[] { @"Top of Personal Folders\Inbox", "35", "30" }, run.Log.Single(r => r[0].EndsWith("Inbox")));
         Assert.Equal(new[] { @"Top of Personal Folders\Inbox\Projects", "3", "3" }, run.Log.Single(r => r[0].EndsWith("Projects")));
         Assert.Equal("File Conversion process has been completed", run.Status);
+        Assert.Contains(run.Progress, p => p.StartsWith("1 Saving Message 1/"));
+        Assert.Contains(run.Progress, p => p.StartsWith("2 Saving Message 2/"));
     }
 
     [Fact]
