@@ -25,11 +25,13 @@ public class ExportTests
 
     /// <summary>
     /// Opens the sample file in the main window, opens the export dialog, browses to a new
-    /// destination, picks the format with choose and converts; then reads the log and exits.
+    /// destination (or to destination), picks the format with choose and converts; then reads
+    /// the log and exits.
     /// </summary>
-    private static ExportRun Export(Action<SaveostpstOptions> choose, Action<MainWindow> beforeExport = null)
+    private static ExportRun Export(Action<SaveostpstOptions> choose, Action<MainWindow> beforeExport = null, string destination = null)
     {
         ExportRun run = new ExportRun();
+        run.Destination = destination ?? run.Destination;
         Ui.Run(() => new MainWindow(), 300, ToExportDialog(beforeExport,
             Ui.On<SaveostpstOptions>(o => Ui.Click(o, "button1")),
             Ui.Choose(run.Destination),
@@ -111,6 +113,16 @@ public class ExportTests
     }
 
     [Fact]
+    public void UnderALongDestinationEachItemKeepsItsOwnFile()
+    {
+        string destination = Path.Combine(SampleMailbox.NewDirectory(), new string('d', 200));
+        Directory.CreateDirectory(destination);
+        ExportRun run = Export(Format("radioButton2"), null, destination);
+        Assert.Equal(3, run.Files("*.msg").Count(f => Path.GetDirectoryName(f).EndsWith("Projects")));
+        Assert.Equal(37, run.Files("*.msg").Length);
+    }
+
+    [Fact]
     public void MboxWritesOneFilePerCheckedMailFolderAndKeepsFromLinesInside()
     {
         ExportRun run = Export(Format("radioButton3"),
@@ -167,5 +179,31 @@ public class ExportTests
         Assert.False(dialogOpen);
         Assert.Single(messages);
         Assert.True(Directory.GetFiles(destination, "*.mbox", SearchOption.AllDirectories).Sum(MboxMessages) < 33);
+    }
+
+    [Fact]
+    public void AnErrorThatEndsTheRunIsShownAndTheDialogCanConvertAgain()
+    {
+        string destination = SampleMailbox.NewDirectory();
+        List<string> messages = new List<string>();
+        string[] buttons = null;
+        Ui.Run(() => new MainWindow(), 120, ToExportDialog(null,
+            Ui.On<SaveostpstOptions>(o => Ui.Click(o, "button1")),
+            Ui.Choose(destination),
+            Ui.On<SaveostpstOptions>(o =>
+            {
+                Directory.Delete(destination);
+                Ui.Get<CheckBox>(o, "checkBox1").Checked = true;
+                Ui.Click(o, "SaveMailboxBtn");
+            }),
+            Ui.Message("trail version", messages),
+            Ui.Message("could not be completed", messages),
+            Ui.On<SaveostpstOptions>(o =>
+            {
+                buttons = new[] { Ui.Get<Button>(o, "button3").Text, Ui.Get<Button>(o, "SaveMailboxBtn").Enabled.ToString() };
+                Ui.Click(o, "button3");
+            }),
+            Ui.On<MainWindow>(m => m.Close())));
+        Assert.Equal(new[] { "Exit", "True" }, buttons);
     }
 }

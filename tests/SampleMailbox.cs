@@ -6,7 +6,8 @@ using System.Text;
 
 /// <summary>
 /// A PST made with Aspose.Email as test input: an Inbox of 35 mails (one with an attachment,
-/// one whose body has a line starting "From "), a Projects folder under it with 3 mails, a
+/// one whose body has a line starting "From "), a Projects folder under it with 3 mails whose
+/// long subjects share their first 40 characters, a
 /// Contacts folder with 2 contacts and a Calendar folder with 2 appointments.
 /// </summary>
 static class SampleMailbox
@@ -54,7 +55,7 @@ static class SampleMailbox
             FolderInfo projects = inbox.AddSubFolder("Projects");
             for (int i = 1; i <= ProjectMails; i++)
             {
-                projects.AddMessage(new MapiMessage("lead@example.com", "reader@example.com", "Project mail " + i, "Project body " + i));
+                projects.AddMessage(new MapiMessage("lead@example.com", "reader@example.com", "Project mail about the budget of the year, part " + i, "Project body " + i));
             }
             FolderInfo contacts = pst.CreatePredefinedFolder("Contacts", StandardIpmFolder.Contacts);
             contacts.AddMapiMessageItem(new MapiContact("Ann Lee", "ann@example.com"));

@@ -128,22 +128,27 @@ namespace norviRia
             string request_xml = "";
             // Each line wraps one value between a decoded opening piece and a decoded closing
             // piece. The service receives the lines in this order, each followed by
-            // Environment.NewLine.
+            // Environment.NewLine. The values typed into the form are XML-escaped.
             request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(362) + Environment.NewLine;
             request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(398) + ProductInfo.pd_title + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(418) + Environment.NewLine;
             request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(440) + _euro_date + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(460) + Environment.NewLine;
             request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(482) + serial_no + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(510) + Environment.NewLine;
-            request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(540) + full_name + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(556) + Environment.NewLine;
-            request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(574) + em + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(592) + Environment.NewLine;
-            request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(612) + em_p1 + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(634) + Environment.NewLine;
+            request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(540) + System.Security.SecurityElement.Escape(full_name) + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(556) + Environment.NewLine;
+            request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(574) + System.Security.SecurityElement.Escape(em) + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(592) + Environment.NewLine;
+            request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(612) + System.Security.SecurityElement.Escape(em_p1) + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(634) + Environment.NewLine;
             request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(658) + experience + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(682) + Environment.NewLine;
-            request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(708) + comm + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(732) + Environment.NewLine;
+            request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(708) + System.Security.SecurityElement.Escape(comm) + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(732) + Environment.NewLine;
             request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(758) + Environment.NewLine;
 
             var destinationUrl = url;
-            // The result is null whenever the post fails. The form shows the message box and
-            // closes either way.
+            // The result is null whenever the post fails. The form then says so and stays open with
+            // the review, so that it can be sent again.
             string result = postXMLData(destinationUrl, request_xml);
+            if (result == null)
+            {
+                MessageBox.Show(Constants.SendFailed, ProductInfo.pd_title);
+                return;
+            }
             MessageBox.Show(result);
             this.Close();
         }
@@ -156,9 +161,9 @@ namespace norviRia
             try
             {
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(destinationUrl);
-                // ASCII encoding gives one byte per character. ContentLength is taken from this
-                // byte array, not from the string length.
-                byte[] bytes = System.Text.Encoding.ASCII.GetBytes(requestXml);
+                // UTF-8 keeps characters outside ASCII. ContentLength is taken from this byte
+                // array, not from the string length.
+                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(requestXml);
                 request.ContentType = evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(952);
                 // ContentLength must be set before GetRequestStream is called, and the body
                 // written must match it exactly.
@@ -169,13 +174,16 @@ namespace norviRia
                 // The request stream must be closed before GetResponse, or the request body is not
                 // complete.
                 requestStream.Close();
-                HttpWebResponse response;
-                response = (HttpWebResponse)request.GetResponse();
-                if (response.StatusCode == HttpStatusCode.OK)
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
                 {
-                    Stream responseStream = response.GetResponseStream();
-                    string responseStr = new StreamReader(responseStream).ReadToEnd();
-                    return responseStr;
+                    if (response.StatusCode == HttpStatusCode.OK)
+                    {
+                        using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                        {
+                            string responseStr = reader.ReadToEnd();
+                            return responseStr;
+                        }
+                    }
                 }
             }
             catch { }

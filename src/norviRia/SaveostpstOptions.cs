@@ -509,8 +509,8 @@ namespace norviRia
 
         /// <summary>
         /// The text box cannot be typed into, so this checks for a path chosen with Browse. The
-        /// worker is started without a completion handler; it restores the UI and reports the end
-        /// itself.
+        /// worker restores the UI and reports the end itself; its completion handler does both
+        /// only when an error ended it early.
         /// </summary>
         private void SaveMailboxBtn_Click(object sender, EventArgs e)
         {
@@ -528,7 +528,26 @@ namespace norviRia
                 }
                 BackgroundWorker bw = new BackgroundWorker();
                 bw.DoWork += new DoWorkEventHandler(bw_DoWorkSaveMailbox);
+                bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_RunWorkerCompletedSaveMailbox);
                 bw.RunWorkerAsync();
+            }
+        }
+        /// <summary>
+        /// Runs on the UI thread. An error that ended the worker early, such as a source file that
+        /// cannot be opened, restores the idle UI and is shown to the user.
+        /// </summary>
+        private void bw_RunWorkerCompletedSaveMailbox(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                progressBar1.Value = 0;
+                this.button3.Text = "Exit";
+                this.SaveMailboxBtn.Enabled = true;
+                loadingCircle1.Visible = false;
+                loadingCircle1.Active = false;
+                tableLayoutPanel1.Enabled = true;
+                toolStripStatusL1.Text = "File Conversion process could not be completed";
+                MessageBox.Show("File Conversion process could not be completed: " + e.Error.Message, this.pd.pd_title);
             }
         }
         private string createeml(string emlpath, string mimeheader, string bodypath, string bodytype, string attchments, string emlfrom, string emlto, string emlcc, string emlbcc, string emldate, string subject)
@@ -1183,8 +1202,8 @@ namespace norviRia
         /// </summary>
         private void bw_DoWorkSaveMailbox(object sender, DoWorkEventArgs e)
         {
-            // A missing source file skips the whole export and the idle-UI restore; only the
-            // cancel check at the end still runs.
+            // A missing source file skips the whole export and ends the worker with an error,
+            // which its completion handler shows.
             if (File.Exists(this.SourceOSTPath))
             {
                 // Inside DoWork this is normally the Invoke branch. Invoke blocks until the UI
@@ -1256,12 +1275,12 @@ namespace norviRia
                                         if (progressBar1.InvokeRequired)
                                             progressBar1.Invoke(new MethodInvoker(delegate
                                             {
-                                                label1.Text = "Loading Message";
+                                                toolStripStatusL1.Text = "Loading Message";
                                                 toolStripStatusL1.Text = "Extracting Folder : ( " + folderInfo.RetrieveFullPath().ToString() + " )";
                                             }));
                                         else
                                         {
-                                            label1.Text = "Loading Message";
+                                            toolStripStatusL1.Text = "Loading Message";
                                             toolStripStatusL1.Text = "Extracting Folder : ( " + folderInfo.RetrieveFullPath().ToString() + " )";
                                         }
                                         MessageInfoCollection messages1 = folderInfo.GetContents();
@@ -1275,7 +1294,7 @@ namespace norviRia
                                                 // Example: 5 items give Maximum 6 and Values 1 to 5.
                                                 // An empty folder still gets Maximum 1.
                                                 progressBar1.Maximum = messages1.Count + 1;
-                                                label1.Text = "Loading Message";
+                                                toolStripStatusL1.Text = "Loading Message";
                                                 toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
 
                                                 if (this.tempLog != null)
@@ -1367,12 +1386,12 @@ namespace norviRia
                                                     // The check measures directory plus name without the
                                                     // extension. At 250 or less, even a five-character
                                                     // extension keeps the full path under the
-                                                    // 260-character Windows path limit. Longer names are
-                                                    // cut to their first 25 characters, which also drops
-                                                    // the appended position.
+                                                    // 260-character Windows path limit. Longer names keep
+                                                    // at most the first 25 characters of the subject, and
+                                                    // the appended position stays so the names differ.
                                                     if (CountLenght(EmlDirectory + "\\" + eSubject) > 250)
                                                     {
-                                                        eSubject = eSubject.Substring(0, 25);
+                                                        eSubject = eSubject.Substring(0, Math.Min(25, eSubject.Length - messagecount.ToString().Length)) + messagecount.ToString();
                                                     }
 
                                                     if (this.export_mode == "vcf")
@@ -1582,7 +1601,7 @@ namespace norviRia
                                                         eSubject += messagecount.ToString();
                                                         if (CountLenght(EmlSaveDirectory + "\\" + eSubject) > 250)
                                                         {
-                                                            eSubject = eSubject.Substring(0, 25);
+                                                            eSubject = eSubject.Substring(0, Math.Min(25, eSubject.Length - messagecount.ToString().Length)) + messagecount.ToString();
                                                         }
 
                                                         message.Save(EmlSaveDirectory + "\\" + eSubject + ".eml", Aspose.Email.SaveOptions.DefaultEml);
@@ -1797,13 +1816,14 @@ namespace norviRia
 
                                                             if (CountLenght(destPath + "\\" + eSubject) > 250)
                                                             {
-                                                                eSubject = eSubject.Substring(0, 25);
+                                                                eSubject = eSubject.Substring(0, Math.Min(25, eSubject.Length - messagecount.ToString().Length)) + messagecount.ToString();
                                                             }
 
                                                             // Each mail goes through a temporary EML file in
                                                             // tempPath, is loaded back as a MailMessage and then
                                                             // appended to the open writer. The temporary file is
-                                                            // deleted only after WriteMessage returns.
+                                                            // deleted afterwards, also when loading or writing it
+                                                            // fails.
                                                             string eValue = this.tempPath + "\\" + eSubject + ".eml";
                                                             message.Save(eValue, Aspose.Email.SaveOptions.DefaultEml);
                                                              
@@ -1812,11 +1832,14 @@ namespace norviRia
                                                                 if (File.Exists(eValue))
                                                                 {
                                                                     mbox.WriteMessage(Aspose.Email.MailMessage.Load(eValue));
-                                                                    File.Delete(eValue);
                                                                 }
                                                             }
                                                             catch
                                                             {
+                                                            }
+                                                            finally
+                                                            {
+                                                                File.Delete(eValue);
                                                             }
                                                 
                                                         }
@@ -2005,7 +2028,7 @@ namespace norviRia
 
                                                         if (CountLenght(EmlSaveDirectory + "\\" + eSubject) > 250)
                                                         {
-                                                            eSubject = eSubject.Substring(0, 25);
+                                                            eSubject = eSubject.Substring(0, Math.Min(25, eSubject.Length - messagecount.ToString().Length)) + messagecount.ToString();
                                                         }
 
                                                         message.Save(EmlSaveDirectory + "\\" + eSubject + ".emlx", Aspose.Email.SaveOptions.CreateSaveOptions(Aspose.Email.MailMessageSaveType.EmlxFormat));
@@ -2083,7 +2106,7 @@ namespace norviRia
                                         if (progressBar1.InvokeRequired)
                                             progressBar1.Invoke(new MethodInvoker(delegate
                                             {
-                                                label1.Text = "Loading Message";
+                                                toolStripStatusL1.Text = "Loading Message";
                                                 toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
                                                 if (this.tempLog != null)
                                                 {
@@ -2094,7 +2117,7 @@ namespace norviRia
                                             }));
                                         else
                                         {
-                                            label1.Text = "Loading Message";
+                                            toolStripStatusL1.Text = "Loading Message";
                                             toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
                                             if (this.tempLog != null)
                                             {
@@ -2109,12 +2132,12 @@ namespace norviRia
                                             {
                                                 progressBar1.Maximum = messages1.Count + 1;
                                                 toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
-                                                label1.Text = "Loading Message";
+                                                toolStripStatusL1.Text = "Loading Message";
                                             }));
                                         else
                                         {
                                             progressBar1.Maximum = messages1.Count + 1;
-                                            label1.Text = "Loading Message";
+                                            toolStripStatusL1.Text = "Loading Message";
                                             toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
                                         }
 
@@ -2165,7 +2188,7 @@ namespace norviRia
 
                                                         if (CountLenght(EmlSaveDirectory + "\\" + eSubject) > 250)
                                                         {
-                                                            eSubject = eSubject.Substring(0, 25);
+                                                            eSubject = eSubject.Substring(0, Math.Min(25, eSubject.Length - messagecount.ToString().Length)) + messagecount.ToString();
                                                         }
 
                                                         message.Save(EmlSaveDirectory + "\\" + eSubject + ".html", Aspose.Email.SaveOptions.DefaultHtml);
@@ -2245,6 +2268,8 @@ namespace norviRia
                     toolStripStatusL1.Text = "File Conversion process has been completed";
                 }
             }
+            else
+                throw new FileNotFoundException("Could not find file '" + this.SourceOSTPath + "'.", this.SourceOSTPath);
 
             // Close runs on the UI thread through Invoke.
             if (this.cancel_process)
@@ -2285,10 +2310,10 @@ namespace norviRia
         {
             try
             {
-                FileStream _FileStream = new FileStream(_FileName, FileMode.Create, FileAccess.Write);
-                _FileStream.Write(_ByteArray, 0, _ByteArray.Length);
-
-                _FileStream.Close();
+                using (FileStream _FileStream = new FileStream(_FileName, FileMode.Create, FileAccess.Write))
+                {
+                    _FileStream.Write(_ByteArray, 0, _ByteArray.Length);
+                }
                 return true;
             }
             catch (Exception _Exception)
