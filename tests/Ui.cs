@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -15,6 +16,26 @@ using System.Windows.Forms;
 static class Ui
 {
     private const BindingFlags Fields = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+    /// <summary>
+    /// Every run uses this one UI thread, as the program does. Mono's
+    /// WindowsFormsSynchronizationContext posts through one control made on the first UI thread,
+    /// so with a thread per run a BackgroundWorker's completion would go to a thread that has ended.
+    /// </summary>
+    private static readonly BlockingCollection<Action> Runs = new BlockingCollection<Action>();
+
+    static Ui()
+    {
+        Thread thread = new Thread(() =>
+        {
+            foreach (Action run in Runs.GetConsumingEnumerable())
+            {
+                run();
+            }
+        }) { IsBackground = true };
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+    }
 
     public class Step
     {
@@ -47,13 +68,15 @@ static class Ui
     }
 
     /// <summary>
-    /// Waits for a message box whose text holds text, adds its text to seen and closes it.
+    /// Waits for a message box of the UI thread whose text holds text, adds its text to seen and
+    /// closes it. Under Mono a box shown from another thread paints beside the UI thread, which
+    /// corrupts libgdiplus.
     /// </summary>
     public static Step Message(string text, List<string> seen = null)
     {
         return new Step
         {
-            Match = f => MessageText(f) != null && MessageText(f).Contains(text),
+            Match = f => !f.InvokeRequired && MessageText(f) != null && MessageText(f).Contains(text),
             Act = f => { seen?.Add(MessageText(f)); f.Close(); }
         };
     }
@@ -83,14 +106,16 @@ static class Ui
     }
 
     /// <summary>
-    /// Runs start() as the main window until it closes, acting out the steps in order. Throws
-    /// what a step threw, or when a step is still waiting at the end or after timeout seconds.
+    /// Runs start() as the main window on the UI thread until it closes, acting out the steps in
+    /// order. Throws what a step or the run threw, or when a step is still waiting at the end or
+    /// after timeout seconds.
     /// </summary>
     public static void Run(Func<Form> start, int timeout, params Step[] steps)
     {
         Exception failure = null;
         Queue<Step> queue = new Queue<Step>(steps);
-        Thread thread = new Thread(() =>
+        ManualResetEvent done = new ManualResetEvent(false);
+        Runs.Add(() =>
         {
             DateTime deadline = DateTime.Now.AddSeconds(timeout);
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -131,12 +156,18 @@ static class Ui
                 }
             };
             timer.Start();
-            Application.Run(start());
+            try
+            {
+                Application.Run(start());
+            }
+            catch (Exception ex)
+            {
+                failure = failure ?? ex;
+            }
             timer.Dispose();
+            done.Set();
         });
-        thread.SetApartmentState(ApartmentState.STA);
-        thread.Start();
-        thread.Join();
+        done.WaitOne();
         if (failure != null)
         {
             throw new Exception("UI script failed", failure);

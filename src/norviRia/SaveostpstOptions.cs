@@ -2271,7 +2271,8 @@ namespace norviRia
             else
                 throw new FileNotFoundException("Could not find file '" + this.SourceOSTPath + "'.", this.SourceOSTPath);
 
-            // Close runs on the UI thread through Invoke.
+            // Close and the completion message run on the UI thread through Invoke; under Mono a
+            // message box on this thread would paint beside the UI thread and corrupt libgdiplus.
             if (this.cancel_process)
             {
                 if (progressBar1.InvokeRequired)
@@ -2284,8 +2285,10 @@ namespace norviRia
             }
             else
             {
-                MessageBox.Show("File Conversion process has been completed", this.pd.pd_title);
-
+                progressBar1.Invoke(new MethodInvoker(delegate
+                {
+                    MessageBox.Show("File Conversion process has been completed", this.pd.pd_title);
+                }));
             }
         }
         /// <summary>
