@@ -44,18 +44,18 @@ namespace norviRia
 			InitializeComponent();
 		}
 
-		private void button3_Click(object sender, EventArgs e)
+		private void EvaClose_Click(object sender, EventArgs e)
 		{
 			// The Close button ends the whole application; Continue only closes this dialog.
 			Application.Exit();
 		}
 
-		private void button1_Click(object sender, EventArgs e)
+		private void EvaNext_Click(object sender, EventArgs e)
 		{
 			Close();
 		}
 
-		private void button2_Click(object sender, EventArgs e)
+		private void EvaBuyNow_Click(object sender, EventArgs e)
 		{
 			if (pd.pd_buyurl != "")
 			{
@@ -77,7 +77,7 @@ namespace norviRia
 			ChoiseProduct.Text = pd.pd_title;
 		}
 
-		private string GetRecourceValue(ResourceManager rm, string getdata)
+		private string GetResourceValue(ResourceManager rm, string getdata)
 		{
 			// "NA" comes back only when GetString throws; a missing key yields null.
 			string result = "NA";
@@ -91,7 +91,7 @@ namespace norviRia
 			return result;
 		}
 
-		private void button4_Click_1(object sender, EventArgs e)
+		private void EvaActivate_Click(object sender, EventArgs e)
 		{
 			try
 			{
@@ -187,7 +187,7 @@ namespace norviRia
 			this.EvaClose.Text = "Close";
 			this.EvaClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
 			this.EvaClose.UseVisualStyleBackColor = false;
-			this.EvaClose.Click += new System.EventHandler(button3_Click);
+			this.EvaClose.Click += new System.EventHandler(EvaClose_Click);
 			this.EvaBuyNow.BackColor = System.Drawing.Color.FromArgb(107, 92, 115);
 			this.EvaBuyNow.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.EvaBuyNow.ForeColor = System.Drawing.Color.White;
@@ -198,7 +198,7 @@ namespace norviRia
 			this.EvaBuyNow.Text = "Buy Now";
 			this.EvaBuyNow.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
 			this.EvaBuyNow.UseVisualStyleBackColor = false;
-			this.EvaBuyNow.Click += new System.EventHandler(button2_Click);
+			this.EvaBuyNow.Click += new System.EventHandler(EvaBuyNow_Click);
 			this.EvaNext.BackColor = System.Drawing.Color.FromArgb(75, 181, 73);
 			this.EvaNext.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.EvaNext.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
@@ -210,7 +210,7 @@ namespace norviRia
 			this.EvaNext.Text = "Continue";
 			this.EvaNext.TextImageRelation = System.Windows.Forms.TextImageRelation.TextBeforeImage;
 			this.EvaNext.UseVisualStyleBackColor = false;
-			this.EvaNext.Click += new System.EventHandler(button1_Click);
+			this.EvaNext.Click += new System.EventHandler(EvaNext_Click);
 			this.EvaActivate.BackColor = System.Drawing.Color.FromArgb(75, 181, 73);
 			this.EvaActivate.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.EvaActivate.ForeColor = System.Drawing.Color.White;
@@ -221,7 +221,7 @@ namespace norviRia
 			this.EvaActivate.Text = "Activate Now";
 			this.EvaActivate.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
 			this.EvaActivate.UseVisualStyleBackColor = false;
-			this.EvaActivate.Click += new System.EventHandler(button4_Click_1);
+			this.EvaActivate.Click += new System.EventHandler(EvaActivate_Click);
 			this.pictureBox1.BackColor = System.Drawing.Color.Transparent;
 			this.pictureBox1.Image = (System.Drawing.Image)resources.GetObject("pictureBox1.Image");
 			this.pictureBox1.Location = new System.Drawing.Point(270, 4);
