@@ -6,7 +6,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using System.Net;
-using norviRia;
 using vsoftware_comman_api;
 
 namespace norviRia
@@ -16,9 +15,9 @@ namespace norviRia
         //This section of code processes the information entered into the review form
         private string experience;
         private string full_name;
-        private string em;
-        private string em_p1;
-        private string comm;
+        private string email;
+        private string company;
+        private string comment;
         private string _euro_date;
         private IContainer components = null;
         private PictureBox Header_pb;
@@ -87,9 +86,9 @@ namespace norviRia
         private void Send_Butt(object sender, EventArgs e)
         {
             full_name = Name_tb.Text;
-            em = Em_tb.Text;
-            em_p1 = Comp_tb.Text;
-            comm = Comm_tb.Text;
+            email = Em_tb.Text;
+            company = Comp_tb.Text;
+            comment = Comm_tb.Text;
             // The serial stays empty when no licence is set or reading it throws, and the request
             // is still sent with an empty serial.
             string serial_no = "";
@@ -109,17 +108,17 @@ namespace norviRia
                 MessageBox.Show(Constants.InputAlert, ProductInfo.pd_title);
                 return;
             }
-            else if (string.IsNullOrEmpty(em))
+            else if (string.IsNullOrEmpty(email))
             {
                 MessageBox.Show(Constants.InputEmail, ProductInfo.pd_title);
                 return;
             }
-            else if (string.IsNullOrEmpty(em_p1))
+            else if (string.IsNullOrEmpty(company))
             {
                 MessageBox.Show(Constants.CompnyName, ProductInfo.pd_title);
                 return;
             }
-            else if (string.IsNullOrEmpty(comm))
+            else if (string.IsNullOrEmpty(comment))
             {
                 MessageBox.Show(Constants.Write_review, ProductInfo.pd_title);
                 return;
@@ -134,16 +133,15 @@ namespace norviRia
             request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(440) + _euro_date + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(460) + Environment.NewLine;
             request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(482) + serial_no + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(510) + Environment.NewLine;
             request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(540) + System.Security.SecurityElement.Escape(full_name) + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(556) + Environment.NewLine;
-            request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(574) + System.Security.SecurityElement.Escape(em) + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(592) + Environment.NewLine;
-            request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(612) + System.Security.SecurityElement.Escape(em_p1) + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(634) + Environment.NewLine;
+            request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(574) + System.Security.SecurityElement.Escape(email) + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(592) + Environment.NewLine;
+            request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(612) + System.Security.SecurityElement.Escape(company) + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(634) + Environment.NewLine;
             request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(658) + experience + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(682) + Environment.NewLine;
-            request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(708) + System.Security.SecurityElement.Escape(comm) + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(732) + Environment.NewLine;
+            request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(708) + System.Security.SecurityElement.Escape(comment) + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(732) + Environment.NewLine;
             request_xml = request_xml + evlxnqqnpwnpexg.mailvGwQZqxNuDGq.decrypt(758) + Environment.NewLine;
 
-            var destinationUrl = url;
             // The result is null whenever the post fails. The form then says so and stays open with
             // the review, so that it can be sent again.
-            string result = postXMLData(destinationUrl, request_xml);
+            string result = postXMLData(url, request_xml);
             if (result == null)
             {
                 MessageBox.Show(Constants.SendFailed, ProductInfo.pd_title);
@@ -180,8 +178,7 @@ namespace norviRia
                     {
                         using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                         {
-                            string responseStr = reader.ReadToEnd();
-                            return responseStr;
+                            return reader.ReadToEnd();
                         }
                     }
                 }
