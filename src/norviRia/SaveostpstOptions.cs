@@ -400,11 +400,11 @@ namespace norviRia
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog FolderName = new FolderBrowserDialog();
-            if (FolderName.ShowDialog() == DialogResult.OK)
+            FolderBrowserDialog folderBrowser = new FolderBrowserDialog();
+            if (folderBrowser.ShowDialog() == DialogResult.OK)
             {
 
-                destinationPath = FolderName.SelectedPath.ToString();
+                destinationPath = folderBrowser.SelectedPath;
                 if (destinationPath != "")
                 {
                     textBox1.Text = destinationPath;
@@ -415,7 +415,7 @@ namespace norviRia
         /// Lower-case hex, two digits per byte. Example: {0x0A, 0xFF} gives "0aff". Null gives
         /// null, and an empty array gives "".
         /// </summary>
-        internal static string InitFormatBytes1(byte[] data)
+        internal static string FormatBytesAsHex(byte[] data)
         {
             if (data == null)
             {
@@ -436,7 +436,7 @@ namespace norviRia
         /// "bytearrays#1". Bytes after the eighth are ignored. With fewer than eight, BitConverter
         /// throws and the result is "".
         /// </summary>
-        internal static string FormatBytetoint64(byte[] data)
+        internal static string FormatBytesAsInt64(byte[] data)
         {
             if (data == null)
             {
@@ -460,7 +460,7 @@ namespace norviRia
         /// <summary>
         /// Decodes as UTF-16 little-endian; a trailing odd byte becomes U+FFFD. Null gives null.
         /// </summary>
-        internal static string InitFormatBytes9(byte[] data)
+        internal static string FormatBytesAsUtf16(byte[] data)
         {
             if (data == null)
             {
@@ -473,7 +473,7 @@ namespace norviRia
         /// <summary>
         /// Decodes as UTF-8; invalid sequences become U+FFFD instead of throwing. Null gives null.
         /// </summary>
-        internal static string InitFormatBytes(byte[] data)
+        internal static string FormatBytesAsUtf8(byte[] data)
         {
             try{
                 if (data == null)
@@ -555,8 +555,8 @@ namespace norviRia
             string fileName = "";
             try
             {
-                Mime testmsg = new Mime();
-                MimeEntity mail = testmsg.MainEntity;
+                Mime mime = new Mime();
+                MimeEntity mail = mime.MainEntity;
                 mail.To = new AddressList();
                 emlto.Trim();
                 if (emlto != "")
@@ -567,30 +567,30 @@ namespace norviRia
                         {
                             if (emltotemp != "")
                             {
-                                string[] emltey2 = Regex.Split(emltotemp, "<");
-                                int sixe = 0;
-                                string from1 = "";
-                                string from2 = "";
-                                sixe = emltey2.Length;
-                                if (sixe == 1)
+                                string[] parts = Regex.Split(emltotemp, "<");
+                                int partCount = 0;
+                                string displayName = "";
+                                string address = "";
+                                partCount = parts.Length;
+                                if (partCount == 1)
                                 {
                                     mail.To.Add(new MailboxAddress(emltotemp));
                                 }
                                 else
                                 {
-                                    if (sixe > 1)
+                                    if (partCount > 1)
                                     {
-                                        from1 = emltey2[0];
-                                        from2 = emltey2[1];
-                                        from2 = from2.Replace(">", " ");
+                                        displayName = parts[0];
+                                        address = parts[1];
+                                        address = address.Replace(">", " ");
                                     }
-                                    if (from1 == from2)
+                                    if (displayName == address)
                                     {
-                                        mail.To.Add(new MailboxAddress(from1));
+                                        mail.To.Add(new MailboxAddress(displayName));
                                     }
                                     else
                                     {
-                                        mail.To.Add(new MailboxAddress(from1, from2));
+                                        mail.To.Add(new MailboxAddress(displayName, address));
                                     }
                                 }
                             }
@@ -608,30 +608,30 @@ namespace norviRia
                         {
                             if (emlfromtemp != "")
                             {
-                                string[] emltey3 = Regex.Split(emlfromtemp, "<");
-                                int sixe = 0;
-                                sixe = emltey3.Length;
-                                if (sixe == 1)
+                                string[] parts = Regex.Split(emlfromtemp, "<");
+                                int partCount = 0;
+                                partCount = parts.Length;
+                                if (partCount == 1)
                                 {
                                     mail.From.Add(new MailboxAddress(emlfromtemp));
                                 }
                                 else
                                 {
-                                    string from1 = "";
-                                    string from2 = "";
-                                    if (sixe > 1)
+                                    string displayName = "";
+                                    string address = "";
+                                    if (partCount > 1)
                                     {
-                                        from1 = emltey3[0];
-                                        from2 = emltey3[1];
-                                        from2 = from2.Replace(">", " ");
+                                        displayName = parts[0];
+                                        address = parts[1];
+                                        address = address.Replace(">", " ");
                                     }
-                                    if (from1 == from2)
+                                    if (displayName == address)
                                     {
-                                        mail.From.Add(new MailboxAddress(from1));
+                                        mail.From.Add(new MailboxAddress(displayName));
                                     }
                                     else
                                     {
-                                        mail.From.Add(new MailboxAddress(from1, from2));
+                                        mail.From.Add(new MailboxAddress(displayName, address));
                                     }
                                 }
                             }
@@ -645,34 +645,34 @@ namespace norviRia
                     {
                         mail.Cc = new AddressList();
                         emlcc.Trim();
-                        foreach (string foo2 in Regex.Split(emlcc, ","))
+                        foreach (string emlcctemp in Regex.Split(emlcc, ","))
                         {
-                            if (foo2 != "")
+                            if (emlcctemp != "")
                             {
-                                string[] emltey4 = Regex.Split(foo2, "<");
-                                int sixe = 0;
-                                sixe = emltey4.Length;
-                                if (sixe == 1)
+                                string[] parts = Regex.Split(emlcctemp, "<");
+                                int partCount = 0;
+                                partCount = parts.Length;
+                                if (partCount == 1)
                                 {
-                                    mail.Cc.Add(new MailboxAddress(foo2));
+                                    mail.Cc.Add(new MailboxAddress(emlcctemp));
                                 }
                                 else
                                 {
-                                    string from1 = "";
-                                    string from2 = "";
-                                    if (sixe > 1)
+                                    string displayName = "";
+                                    string address = "";
+                                    if (partCount > 1)
                                     {
-                                        from1 = emltey4[0];
-                                        from2 = emltey4[1];
-                                        from2 = from2.Replace(">", " ");
+                                        displayName = parts[0];
+                                        address = parts[1];
+                                        address = address.Replace(">", " ");
                                     }
-                                    if (from1 == from2)
+                                    if (displayName == address)
                                     {
-                                        mail.Cc.Add(new MailboxAddress(from1));
+                                        mail.Cc.Add(new MailboxAddress(displayName));
                                     }
                                     else
                                     {
-                                        mail.Cc.Add(new MailboxAddress(from1, from2));
+                                        mail.Cc.Add(new MailboxAddress(displayName, address));
                                     }
                                 }
                             }
@@ -686,34 +686,34 @@ namespace norviRia
                     {
                         mail.Bcc = new AddressList();
                         emlbcc.Trim();
-                        foreach (string focc in Regex.Split(emlbcc, ","))
+                        foreach (string emlbcctemp in Regex.Split(emlbcc, ","))
                         {
-                            if (focc != "")
+                            if (emlbcctemp != "")
                             {
-                                string[] emltey4 = Regex.Split(focc, "<");
-                                int sixe = 0;
-                                sixe = emltey4.Length;
-                                if (sixe == 1)
+                                string[] parts = Regex.Split(emlbcctemp, "<");
+                                int partCount = 0;
+                                partCount = parts.Length;
+                                if (partCount == 1)
                                 {
-                                    mail.Bcc.Add(new MailboxAddress(focc));
+                                    mail.Bcc.Add(new MailboxAddress(emlbcctemp));
                                 }
                                 else
                                 {
-                                    string from1 = "";
-                                    string from2 = "";
-                                    if (sixe > 1)
+                                    string displayName = "";
+                                    string address = "";
+                                    if (partCount > 1)
                                     {
-                                        from1 = emltey4[0];
-                                        from2 = emltey4[1];
-                                        from2 = from2.Replace(">", " ");
+                                        displayName = parts[0];
+                                        address = parts[1];
+                                        address = address.Replace(">", " ");
                                     }
-                                    if (from1 == from2)
+                                    if (displayName == address)
                                     {
-                                        mail.Bcc.Add(new MailboxAddress(from1));
+                                        mail.Bcc.Add(new MailboxAddress(displayName));
                                     }
                                     else
                                     {
-                                        mail.Bcc.Add(new MailboxAddress(from1, from2));
+                                        mail.Bcc.Add(new MailboxAddress(displayName, address));
                                     }
                                 }
                             }
@@ -743,17 +743,17 @@ namespace norviRia
                     // that fails to read stops the remaining attachments but not the body.
                     if (attchments != "")
                     {
-                        foreach (string focc in Regex.Split(attchments, ";"))
+                        foreach (string attachmentPath in Regex.Split(attchments, ";"))
                         {
-                            if (focc != "")
+                            if (attachmentPath != "")
                             {
-                                fileName = Path.GetFileName(focc);
+                                fileName = Path.GetFileName(attachmentPath);
                                 MimeEntity attachmentsentityfile = mail.ChildEntities.Add();
                                 attachmentsentityfile.ContentType = MediaType_enum.Application_octet_stream;
                                 attachmentsentityfile.ContentDisposition = ContentDisposition_enum.Attachment;
                                 attachmentsentityfile.ContentTransferEncoding = ContentTransferEncoding_enum.Base64;
                                 attachmentsentityfile.ContentDisposition_FileName = fileName;
-                                attachmentsentityfile.DataFromFile(focc);
+                                attachmentsentityfile.DataFromFile(attachmentPath);
                             }
                         }
                     }
@@ -781,7 +781,7 @@ namespace norviRia
                     }
                 }
                 catch { }
-                testmsg.ToFile(emlpath);
+                mime.ToFile(emlpath);
             }
             catch { }
             return emlpath;
@@ -808,16 +808,16 @@ namespace norviRia
         {
             #region From msg
 
-            MimeEntity[] tempMimeEnityforattachment = tempmime.MimeEntities;
-            if (tempMimeEnityforattachment != null)
+            MimeEntity[] entities = tempmime.MimeEntities;
+            if (entities != null)
             {
-                for (int i = tempMimeEnityforattachment.Length, j = 0; j < i; j++)
+                for (int i = entities.Length, j = 0; j < i; j++)
                 {
-                    if (tempMimeEnityforattachment[j].From != null)
+                    if (entities[j].From != null)
                     {
                         try
                         {
-                            AddressList tempFrom = tempMimeEnityforattachment[j].From;
+                            AddressList tempFrom = entities[j].From;
                             for (int t = 0; t < tempFrom.Count; t++)
                             {
                                 if (tempFrom[t] != null)
@@ -840,11 +840,11 @@ namespace norviRia
                         }
                         catch (Exception) { }
                     }
-                    if (tempMimeEnityforattachment[j].Cc != null)
+                    if (entities[j].Cc != null)
                     {
                         try
                         {
-                            AddressList tempCC = tempMimeEnityforattachment[j].Cc;
+                            AddressList tempCC = entities[j].Cc;
                             for (int t = 0; t < tempCC.Count; t++)
                             {
                                 if (tempCC[t] != null)
@@ -864,11 +864,11 @@ namespace norviRia
                         }
                         catch (Exception) { }
                     }
-                    if (tempMimeEnityforattachment[j].Bcc != null)
+                    if (entities[j].Bcc != null)
                     {
                         try
                         {
-                            AddressList tempBCC = tempMimeEnityforattachment[j].Bcc;
+                            AddressList tempBCC = entities[j].Bcc;
                             for (int t = 0; t < tempBCC.Count; t++)
                             {
                                 if (tempBCC[t] != null)
@@ -887,11 +887,11 @@ namespace norviRia
                         }
                         catch (Exception) { }
                     }
-                    if (tempMimeEnityforattachment[j].To != null)
+                    if (entities[j].To != null)
                     {
                         try
                         {
-                            AddressList tempTO = tempMimeEnityforattachment[j].To;
+                            AddressList tempTO = entities[j].To;
                             for (int t = 0; t < tempTO.Count; t++)
                             {
                                 if (tempTO[t] != null)
@@ -910,9 +910,9 @@ namespace norviRia
                         }
                         catch (Exception) { }
                     }
-                    if (tempMimeEnityforattachment[j].Subject != null)
+                    if (entities[j].Subject != null)
                     {
-                        msg.Subject = tempMimeEnityforattachment[j].Subject;
+                        msg.Subject = entities[j].Subject;
                     }
                 }
                 // Delivery and submit times both come from the main entity's Date and are set only
@@ -949,10 +949,10 @@ namespace norviRia
             if (currentFolder != null)
             {
                 Mime newMsg = Mime.Parse(emlPath);
-                MimeEntity[] tempMimeEnityforattachment = newMsg.MimeEntities;
+                MimeEntity[] entities = newMsg.MimeEntities;
                 MapiMessage tempMapimsg = new MapiMessage();
 
-                if (tempMimeEnityforattachment != null)
+                if (entities != null)
                 {
                     try
                     {
@@ -1034,9 +1034,9 @@ namespace norviRia
             try
             {
                 Mime newMsg = Mime.Parse(emlPath);
-                MimeEntity[] tempMimeEnityforattachment = newMsg.MimeEntities;
+                MimeEntity[] entities = newMsg.MimeEntities;
                 MapiMessage tempMapimsg = new MapiMessage();
-                if (tempMimeEnityforattachment != null)
+                if (entities != null)
                 {
                     try
                     {
@@ -1283,7 +1283,7 @@ namespace norviRia
                                             toolStripStatusL1.Text = "Loading Message";
                                             toolStripStatusL1.Text = "Extracting Folder : ( " + folderInfo.RetrieveFullPath().ToString() + " )";
                                         }
-                                        MessageInfoCollection messages1 = folderInfo.GetContents();
+                                        MessageInfoCollection messages = folderInfo.GetContents();
 
                                         if (progressBar1.InvokeRequired)
                                             progressBar1.Invoke(new MethodInvoker(delegate
@@ -1293,7 +1293,7 @@ namespace norviRia
                                                 // Count at most, and a Value above Maximum throws.
                                                 // Example: 5 items give Maximum 6 and Values 1 to 5.
                                                 // An empty folder still gets Maximum 1.
-                                                progressBar1.Maximum = messages1.Count + 1;
+                                                progressBar1.Maximum = messages.Count + 1;
                                                 toolStripStatusL1.Text = "Loading Message";
                                                 toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
 
@@ -1310,7 +1310,7 @@ namespace norviRia
                                             }));
                                         else
                                         {
-                                            progressBar1.Maximum = messages1.Count + 1;
+                                            progressBar1.Maximum = messages.Count + 1;
                                             toolStripStatusL1.Text = "Loading Message";
                                             toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
 
@@ -1321,15 +1321,15 @@ namespace norviRia
                                                 this.fastObjectListView1.EnsureVisible(this.fastObjectListView1.GetItemCount() - 1);
                                             }
                                         }
-                                        if (messages1.Count > 0)
+                                        if (messages.Count > 0)
                                         {
                                             int messagecount = 0;
                                             // counter is the folder total and is shown as the
                                             // denominator even when the trial limit stops the loop
                                             // early.
-                                            int counter = messages1.Count;
+                                            int counter = messages.Count;
                                         
-                                            foreach (MessageInfo mailItem in messages1)
+                                            foreach (MessageInfo mailItem in messages)
                                             {
                                                 // The position is raised before the cancel and trial
                                                 // checks, so the trial check sees 31 on the 31st
@@ -1389,7 +1389,7 @@ namespace norviRia
                                                     // 260-character Windows path limit. Longer names keep
                                                     // at most the first 25 characters of the subject, and
                                                     // the appended position stays so the names differ.
-                                                    if (CountLenght(EmlDirectory + "\\" + eSubject) > 250)
+                                                    if (CountLength(EmlDirectory + "\\" + eSubject) > 250)
                                                     {
                                                         eSubject = eSubject.Substring(0, Math.Min(25, eSubject.Length - messagecount.ToString().Length)) + messagecount.ToString();
                                                     }
@@ -1518,11 +1518,11 @@ namespace norviRia
                                             toolStripStatusL1.Text = "Loading Message";
                                             toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
                                         }
-                                        MessageInfoCollection messages1 = folderInfo.GetContents();
+                                        MessageInfoCollection messages = folderInfo.GetContents();
                                         if (progressBar1.InvokeRequired)
                                             progressBar1.Invoke(new MethodInvoker(delegate
                                             {
-                                                progressBar1.Maximum = messages1.Count + 1;
+                                                progressBar1.Maximum = messages.Count + 1;
                                                 toolStripStatusL1.Text = "Loading Message";
                                                 toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
 
@@ -1535,7 +1535,7 @@ namespace norviRia
                                             }));
                                         else
                                         {
-                                            progressBar1.Maximum = messages1.Count + 1;
+                                            progressBar1.Maximum = messages.Count + 1;
                                             toolStripStatusL1.Text = "Loading Message";
                                             toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
 
@@ -1547,12 +1547,12 @@ namespace norviRia
                                             }
                                         }
 
-                                        if (messages1.Count > 0)
+                                        if (messages.Count > 0)
                                         {
                                             int messagecount = 0;
-                                            int counter = messages1.Count;
+                                            int counter = messages.Count;
                                         
-                                            foreach (MessageInfo mailItem in messages1)
+                                            foreach (MessageInfo mailItem in messages)
                                             {
                                                 int counterstatus = ++messagecount;
 
@@ -1599,7 +1599,7 @@ namespace norviRia
                                                         eSubject = eSubject.Replace("?", "");
                                                         eSubject = eSubject.Replace("*", "");
                                                         eSubject += messagecount.ToString();
-                                                        if (CountLenght(EmlSaveDirectory + "\\" + eSubject) > 250)
+                                                        if (CountLength(EmlSaveDirectory + "\\" + eSubject) > 250)
                                                         {
                                                             eSubject = eSubject.Substring(0, Math.Min(25, eSubject.Length - messagecount.ToString().Length)) + messagecount.ToString();
                                                         }
@@ -1751,27 +1751,27 @@ namespace norviRia
                                             // The log row was added before GetContents, so a
                                             // folder whose contents fail to load still appears
                                             // with zero saved.
-                                            MessageInfoCollection messages1 = folderInfo.GetContents();
+                                            MessageInfoCollection messages = folderInfo.GetContents();
 
                                             if (progressBar1.InvokeRequired)
                                                 progressBar1.Invoke(new MethodInvoker(delegate
                                             {
-                                                progressBar1.Maximum = messages1.Count + 1;
+                                                progressBar1.Maximum = messages.Count + 1;
                                                 toolStripStatusL1.Text = "Loading Message";
                                                 toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
                                             }));
                                             else
                                             {
-                                                progressBar1.Maximum = messages1.Count + 1;
+                                                progressBar1.Maximum = messages.Count + 1;
                                                 toolStripStatusL1.Text = "Loading Message";
                                                 toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
                                             }
-                                            if (messages1.Count > 0)
+                                            if (messages.Count > 0)
                                             {
                                                 int messagecount = 0;
-                                                int counter = messages1.Count;
+                                                int counter = messages.Count;
                                             
-                                                foreach (MessageInfo mailItem in messages1)
+                                                foreach (MessageInfo mailItem in messages)
                                                 {
                                                     int counterstatus = ++messagecount;
 
@@ -1814,7 +1814,7 @@ namespace norviRia
                                                             eSubject = eSubject.Replace("*", "");
                                                             eSubject += messagecount.ToString();
 
-                                                            if (CountLenght(destPath + "\\" + eSubject) > 250)
+                                                            if (CountLength(destPath + "\\" + eSubject) > 250)
                                                             {
                                                                 eSubject = eSubject.Substring(0, Math.Min(25, eSubject.Length - messagecount.ToString().Length)) + messagecount.ToString();
                                                             }
@@ -1964,27 +1964,27 @@ namespace norviRia
                                                 this.fastObjectListView1.EnsureVisible(this.fastObjectListView1.GetItemCount() - 1);
                                             }
                                         }
-                                        MessageInfoCollection messages1 = folderInfo.GetContents();
+                                        MessageInfoCollection messages = folderInfo.GetContents();
 
                                         if (progressBar1.InvokeRequired)
                                             progressBar1.Invoke(new MethodInvoker(delegate
                                         {
-                                            progressBar1.Maximum = messages1.Count + 1;
+                                            progressBar1.Maximum = messages.Count + 1;
                                             toolStripStatusL1.Text = "Loading Message";
                                             toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
                                             
                                         }));
                                         else
                                         {
-                                            progressBar1.Maximum = messages1.Count + 1;
+                                            progressBar1.Maximum = messages.Count + 1;
                                             toolStripStatusL1.Text = "Loading Message";
                                             toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
                                         }
-                                        if (messages1.Count > 0)
+                                        if (messages.Count > 0)
                                         {
                                             int messagecount = 0;
-                                            int counter = messages1.Count;
-                                            foreach (MessageInfo mailItem in messages1)
+                                            int counter = messages.Count;
+                                            foreach (MessageInfo mailItem in messages)
                                             {
                                                 if (this.cancel_process)
                                                 {
@@ -2026,7 +2026,7 @@ namespace norviRia
                                                         eSubject = eSubject.Replace("*", "");
                                                         eSubject += messagecount.ToString();
 
-                                                        if (CountLenght(EmlSaveDirectory + "\\" + eSubject) > 250)
+                                                        if (CountLength(EmlSaveDirectory + "\\" + eSubject) > 250)
                                                         {
                                                             eSubject = eSubject.Substring(0, Math.Min(25, eSubject.Length - messagecount.ToString().Length)) + messagecount.ToString();
                                                         }
@@ -2126,26 +2126,26 @@ namespace norviRia
                                                 this.fastObjectListView1.EnsureVisible(this.fastObjectListView1.GetItemCount() - 1);
                                             }
                                         }
-                                        MessageInfoCollection messages1 = folderInfo.GetContents();
+                                        MessageInfoCollection messages = folderInfo.GetContents();
                                         if (progressBar1.InvokeRequired)
                                             progressBar1.Invoke(new MethodInvoker(delegate
                                             {
-                                                progressBar1.Maximum = messages1.Count + 1;
+                                                progressBar1.Maximum = messages.Count + 1;
                                                 toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
                                                 toolStripStatusL1.Text = "Loading Message";
                                             }));
                                         else
                                         {
-                                            progressBar1.Maximum = messages1.Count + 1;
+                                            progressBar1.Maximum = messages.Count + 1;
                                             toolStripStatusL1.Text = "Loading Message";
                                             toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
                                         }
 
-                                        if (messages1.Count > 0)
+                                        if (messages.Count > 0)
                                         {
                                             int messagecount = 0;
-                                            int counter = messages1.Count;
-                                            foreach (MessageInfo mailItem in messages1)
+                                            int counter = messages.Count;
+                                            foreach (MessageInfo mailItem in messages)
                                             {
                                                 if (this.cancel_process)
                                                 {
@@ -2186,7 +2186,7 @@ namespace norviRia
                                                         eSubject = eSubject.Replace("*", "");
                                                         eSubject += messagecount.ToString();
 
-                                                        if (CountLenght(EmlSaveDirectory + "\\" + eSubject) > 250)
+                                                        if (CountLength(EmlSaveDirectory + "\\" + eSubject) > 250)
                                                         {
                                                             eSubject = eSubject.Substring(0, Math.Min(25, eSubject.Length - messagecount.ToString().Length)) + messagecount.ToString();
                                                         }
@@ -2294,7 +2294,7 @@ namespace norviRia
         /// <summary>
         /// Returns 0 for a null string instead of throwing.
         /// </summary>
-        private int CountLenght(string str)
+        private int CountLength(string str)
         {
             int count = 0;
             try
