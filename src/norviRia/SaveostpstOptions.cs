@@ -250,8 +250,7 @@ namespace norviRia
             try
             {
                 string[] tmp = FolderPath.Split(Path.DirectorySeparatorChar);
-                FolderInfo tempFolderInfo;
-                tempFolderInfo = pst.RootFolder;
+                FolderInfo tempFolderInfo = pst.RootFolder;
 
                 foreach (string folderName in tmp)
                 {
@@ -320,8 +319,7 @@ namespace norviRia
             {
                 FolderType = "IPF.Contact";
             }
-            FolderInfo tempFolderInfo;
-            tempFolderInfo = pst.RootFolder;
+            FolderInfo tempFolderInfo = pst.RootFolder;
 
             foreach (string folderName in tmp)
             {
@@ -467,8 +465,7 @@ namespace norviRia
                 return null;
             }
 
-            string result = Encoding.Unicode.GetString(data);
-            return result;
+            return Encoding.Unicode.GetString(data);
         }
         /// <summary>
         /// Decodes as UTF-8; invalid sequences become U+FFFD instead of throwing. Null gives null.
@@ -481,8 +478,7 @@ namespace norviRia
                     return null;
                 }
 
-                string result = Encoding.UTF8.GetString(data);
-                return result;
+                return Encoding.UTF8.GetString(data);
             }
             catch {
             return "";
@@ -568,10 +564,9 @@ namespace norviRia
                             if (emltotemp != "")
                             {
                                 string[] parts = Regex.Split(emltotemp, "<");
-                                int partCount = 0;
+                                int partCount = parts.Length;
                                 string displayName = "";
                                 string address = "";
-                                partCount = parts.Length;
                                 if (partCount == 1)
                                 {
                                     mail.To.Add(new MailboxAddress(emltotemp));
@@ -609,8 +604,7 @@ namespace norviRia
                             if (emlfromtemp != "")
                             {
                                 string[] parts = Regex.Split(emlfromtemp, "<");
-                                int partCount = 0;
-                                partCount = parts.Length;
+                                int partCount = parts.Length;
                                 if (partCount == 1)
                                 {
                                     mail.From.Add(new MailboxAddress(emlfromtemp));
@@ -650,8 +644,7 @@ namespace norviRia
                             if (emlcctemp != "")
                             {
                                 string[] parts = Regex.Split(emlcctemp, "<");
-                                int partCount = 0;
-                                partCount = parts.Length;
+                                int partCount = parts.Length;
                                 if (partCount == 1)
                                 {
                                     mail.Cc.Add(new MailboxAddress(emlcctemp));
@@ -691,8 +684,7 @@ namespace norviRia
                             if (emlbcctemp != "")
                             {
                                 string[] parts = Regex.Split(emlbcctemp, "<");
-                                int partCount = 0;
-                                partCount = parts.Length;
+                                int partCount = parts.Length;
                                 if (partCount == 1)
                                 {
                                     mail.Bcc.Add(new MailboxAddress(emlbcctemp));
@@ -1011,8 +1003,7 @@ namespace norviRia
                                     var entity = newMsg.MimeEntities[lop];
                                     if (entity.Data != null)
                                     {
-                                        byte[] bytedata = entity.Data;
-                                        tempMapimsg.SetBodyContent(BytesToStringConverted(bytedata), BodyContentType.Rtf);
+                                        tempMapimsg.SetBodyContent(BytesToStringConverted(entity.Data), BodyContentType.Rtf);
                                     }
                                 }
                             }
@@ -1089,8 +1080,7 @@ namespace norviRia
                                     var entity = newMsg.MimeEntities[lop];
                                     if (entity.Data != null)
                                     {
-                                        byte[] bytedata = entity.Data;
-                                        tempMapimsg.SetBodyContent(BytesToStringConverted(bytedata), BodyContentType.Rtf);
+                                        tempMapimsg.SetBodyContent(BytesToStringConverted(entity.Data), BodyContentType.Rtf);
                                     }
                                 }
                             }
@@ -1260,11 +1250,11 @@ namespace norviRia
                                     // Folders\Inbox" becomes "TopofPersonalFolders\Inbox".
                                     // CreateDirectory builds any missing parents and does nothing
                                     // if the directory already exists.
-                                    string EmlDirectory = this.destinationPath + "\\" + GetValidFileName(folderInfo.RetrieveFullPath().ToString());
-                                    DirectoryInfo df = Directory.CreateDirectory(EmlDirectory);
+                                    string EmlDirectory = this.destinationPath + "\\" + GetValidFileName(folderInfo.RetrieveFullPath());
+                                    Directory.CreateDirectory(EmlDirectory);
                                     this.tempLog = new savingLogProgress();
                                     this.tempLog.mailbox_name = this.DestinationStoreName;
-                                    this.tempLog.folder_path = folderInfo.RetrieveFullPath().ToString();
+                                    this.tempLog.folder_path = folderInfo.RetrieveFullPath();
                                     // ContentCount covers every item in the folder, including ones
                                     // later skipped by class or by the trial limit, so this column
                                     // can exceed the Saved column.
@@ -1276,12 +1266,12 @@ namespace norviRia
                                             progressBar1.Invoke(new MethodInvoker(delegate
                                             {
                                                 toolStripStatusL1.Text = "Loading Message";
-                                                toolStripStatusL1.Text = "Extracting Folder : ( " + folderInfo.RetrieveFullPath().ToString() + " )";
+                                                toolStripStatusL1.Text = "Extracting Folder : ( " + folderInfo.RetrieveFullPath() + " )";
                                             }));
                                         else
                                         {
                                             toolStripStatusL1.Text = "Loading Message";
-                                            toolStripStatusL1.Text = "Extracting Folder : ( " + folderInfo.RetrieveFullPath().ToString() + " )";
+                                            toolStripStatusL1.Text = "Extracting Folder : ( " + folderInfo.RetrieveFullPath() + " )";
                                         }
                                         MessageInfoCollection messages = folderInfo.GetContents();
 
@@ -1295,7 +1285,7 @@ namespace norviRia
                                                 // An empty folder still gets Maximum 1.
                                                 progressBar1.Maximum = messages.Count + 1;
                                                 toolStripStatusL1.Text = "Loading Message";
-                                                toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
+                                                toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath() + " )";
 
                                                 if (this.tempLog != null)
                                                 {
@@ -1312,7 +1302,7 @@ namespace norviRia
                                         {
                                             progressBar1.Maximum = messages.Count + 1;
                                             toolStripStatusL1.Text = "Loading Message";
-                                            toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
+                                            toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath() + " )";
 
                                             if (this.tempLog != null)
                                             {
@@ -1401,7 +1391,6 @@ namespace norviRia
                                                         // without writing a file.
                                                         try
                                                         {
-                                                            Aspose.Email.Mapi.MapiContact mapiMessage = new Aspose.Email.Mapi.MapiContact();
                                                             ((MapiContact)message.ToMapiMessageItem()).Save(EmlDirectory + "\\" + eSubject + ".vcf", ContactSaveFormat.VCard);
                                                         }
                                                         catch
@@ -1416,7 +1405,6 @@ namespace norviRia
                                                         // the empty catch.
                                                         try
                                                         {
-                                                            Aspose.Email.Mapi.MapiCalendar mapiMessage = new Aspose.Email.Mapi.MapiCalendar();
                                                             ((MapiCalendar)message.ToMapiMessageItem()).Save(EmlDirectory + "\\" + eSubject + ".ics", Aspose.Email.Calendar.AppointmentSaveFormat.Ics);
                                                         }
                                                         catch
@@ -1445,7 +1433,7 @@ namespace norviRia
                                                         progressBar1.Value = counterstatus;
                                                         if (message.Subject != null)
                                                         {
-                                                            toolStripStatusL1.Text = "Saving Message " + counterstatus.ToString() + "/" + counter.ToString() + ": ( " + message.Subject.ToString() + " )";
+                                                            toolStripStatusL1.Text = "Saving Message " + counterstatus.ToString() + "/" + counter.ToString() + ": ( " + message.Subject + " )";
                                                         }
                                                         if (this.tempLog != null)
                                                         {
@@ -1456,7 +1444,7 @@ namespace norviRia
                                                     {
                                                         if (message.Subject != null)
                                                         {
-                                                            toolStripStatusL1.Text = "Saving Message " + counterstatus.ToString() + "/" + counter.ToString() + ": ( " + message.Subject.ToString() + " )";
+                                                            toolStripStatusL1.Text = "Saving Message " + counterstatus.ToString() + "/" + counter.ToString() + ": ( " + message.Subject + " )";
                                                         }
                                                         if (this.tempLog != null)
                                                         {
@@ -1498,25 +1486,25 @@ namespace norviRia
                                 try
                                 {
                                     FolderInfo folderInfo = personalStorage.GetFolderById(item.folderInfo.EntryId);
-                                    string EmlSaveDirectory = this.destinationPath + "\\" + GetValidFileName(folderInfo.RetrieveFullPath().ToString());
+                                    string EmlSaveDirectory = this.destinationPath + "\\" + GetValidFileName(folderInfo.RetrieveFullPath());
                                     this.tempLog = new savingLogProgress();
                                     this.tempLog.mailbox_name = this.DestinationStoreName;
-                                    this.tempLog.folder_path = folderInfo.RetrieveFullPath().ToString();
+                                    this.tempLog.folder_path = folderInfo.RetrieveFullPath();
                                     this.tempLog.loaded_message_count = folderInfo.ContentCount;
                                     this.tempLog.saved_message_count = 0;
-                                    DirectoryInfo df = Directory.CreateDirectory(EmlSaveDirectory);
+                                    Directory.CreateDirectory(EmlSaveDirectory);
                                     try
                                     {
                                         if (progressBar1.InvokeRequired)
                                             progressBar1.Invoke(new MethodInvoker(delegate
                                             {
                                                 toolStripStatusL1.Text = "Loading Message";
-                                                toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
+                                                toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath() + " )";
                                             }));
                                         else
                                         {
                                             toolStripStatusL1.Text = "Loading Message";
-                                            toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
+                                            toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath() + " )";
                                         }
                                         MessageInfoCollection messages = folderInfo.GetContents();
                                         if (progressBar1.InvokeRequired)
@@ -1524,7 +1512,7 @@ namespace norviRia
                                             {
                                                 progressBar1.Maximum = messages.Count + 1;
                                                 toolStripStatusL1.Text = "Loading Message";
-                                                toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
+                                                toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath() + " )";
 
                                                 if (this.tempLog != null)
                                                 {
@@ -1537,7 +1525,7 @@ namespace norviRia
                                         {
                                             progressBar1.Maximum = messages.Count + 1;
                                             toolStripStatusL1.Text = "Loading Message";
-                                            toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
+                                            toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath() + " )";
 
                                             if (this.tempLog != null)
                                             {
@@ -1613,7 +1601,7 @@ namespace norviRia
                                                         progressBar1.Value = counterstatus;
                                                         if (message.Subject != null)
                                                         {
-                                                            toolStripStatusL1.Text = "Saving Message " + counterstatus.ToString() + "/" + counter.ToString() + ": ( " + message.Subject.ToString() + " )";
+                                                            toolStripStatusL1.Text = "Saving Message " + counterstatus.ToString() + "/" + counter.ToString() + ": ( " + message.Subject + " )";
                                                         }
                                                         if (this.tempLog != null)
                                                         {
@@ -1624,7 +1612,7 @@ namespace norviRia
                                                     {
                                                         if (message.Subject != null)
                                                         {
-                                                            toolStripStatusL1.Text = "Saving Message " + counterstatus.ToString() + "/" + counter.ToString() + ": ( " + message.Subject.ToString() + " )";
+                                                            toolStripStatusL1.Text = "Saving Message " + counterstatus.ToString() + "/" + counter.ToString() + ": ( " + message.Subject + " )";
                                                         }
                                                         if (this.tempLog != null)
                                                         {
@@ -1689,10 +1677,10 @@ namespace norviRia
                                     // Forward slashes left in display names would act as extra
                                     // path separators, so they are replaced in the folder part only:
                                     // the destination itself may contain them (it does under Mono).
-                                    string destPath = PathCombine(destinationPath, CleanFileName(folderInfo.RetrieveFullPath().ToString()).Replace("/", " "));
+                                    string destPath = PathCombine(destinationPath, CleanFileName(folderInfo.RetrieveFullPath()).Replace("/", " "));
                                     this.tempLog = new savingLogProgress();
                                     this.tempLog.mailbox_name = this.DestinationStoreName;
-                                    this.tempLog.folder_path = folderInfo.RetrieveFullPath().ToString();
+                                    this.tempLog.folder_path = folderInfo.RetrieveFullPath();
                                     this.tempLog.loaded_message_count = folderInfo.ContentCount;
                                     this.tempLog.saved_message_count = 0;
                                     // In merged mode no per-folder directory is made; all output
@@ -1729,7 +1717,7 @@ namespace norviRia
                                                 progressBar1.Invoke(new MethodInvoker(delegate
                                                 {
                                                     toolStripStatusL1.Text = "Loading Message";
-                                                    toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
+                                                    toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath() + " )";
                                                     if (this.tempLog != null)
                                                     {
                                                         fastObjectListView1.AddObject(this.tempLog);
@@ -1740,7 +1728,7 @@ namespace norviRia
                                             else
                                             {
                                                 toolStripStatusL1.Text = "Loading Message";
-                                                toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
+                                                toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath() + " )";
                                                 if (this.tempLog != null)
                                                 {
                                                     fastObjectListView1.AddObject(this.tempLog);
@@ -1758,13 +1746,13 @@ namespace norviRia
                                             {
                                                 progressBar1.Maximum = messages.Count + 1;
                                                 toolStripStatusL1.Text = "Loading Message";
-                                                toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
+                                                toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath() + " )";
                                             }));
                                             else
                                             {
                                                 progressBar1.Maximum = messages.Count + 1;
                                                 toolStripStatusL1.Text = "Loading Message";
-                                                toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
+                                                toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath() + " )";
                                             }
                                             if (messages.Count > 0)
                                             {
@@ -1850,7 +1838,7 @@ namespace norviRia
                                                             progressBar1.Value = counterstatus;
                                                             if (message.Subject != null)
                                                             {
-                                                                toolStripStatusL1.Text = "Saving Message " + counterstatus.ToString() + "/" + counter.ToString() + ": ( " + message.Subject.ToString() + " )";
+                                                                toolStripStatusL1.Text = "Saving Message " + counterstatus.ToString() + "/" + counter.ToString() + ": ( " + message.Subject + " )";
                                                             }
                                                             if (this.tempLog != null)
                                                             {
@@ -1861,7 +1849,7 @@ namespace norviRia
                                                         {
                                                             if (message.Subject != null)
                                                             {
-                                                                toolStripStatusL1.Text = "Saving Message " + counterstatus.ToString() + "/" + counter.ToString() + ": ( " + message.Subject.ToString() + " )";
+                                                                toolStripStatusL1.Text = "Saving Message " + counterstatus.ToString() + "/" + counter.ToString() + ": ( " + message.Subject + " )";
                                                             }
                                                             if (this.tempLog != null)
                                                             {
@@ -1931,12 +1919,12 @@ namespace norviRia
                                 try
                                 {
                                     FolderInfo folderInfo = personalStorage.GetFolderById(item.folderInfo.EntryId);
-                                    string EmlSaveDirectory = this.destinationPath + "\\" + GetValidFileName(folderInfo.RetrieveFullPath().ToString());
-                                    DirectoryInfo df = Directory.CreateDirectory(EmlSaveDirectory);
+                                    string EmlSaveDirectory = this.destinationPath + "\\" + GetValidFileName(folderInfo.RetrieveFullPath());
+                                    Directory.CreateDirectory(EmlSaveDirectory);
 
                                     this.tempLog = new savingLogProgress();
                                     this.tempLog.mailbox_name = this.DestinationStoreName;
-                                    this.tempLog.folder_path = folderInfo.RetrieveFullPath().ToString();
+                                    this.tempLog.folder_path = folderInfo.RetrieveFullPath();
                                     this.tempLog.loaded_message_count = folderInfo.ContentCount;
                                     this.tempLog.saved_message_count = 0;
                                     try
@@ -1945,7 +1933,7 @@ namespace norviRia
                                             progressBar1.Invoke(new MethodInvoker(delegate
                                             {
                                                 toolStripStatusL1.Text = "Loading Message";
-                                                toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
+                                                toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath() + " )";
                                                 if (this.tempLog != null)
                                                 {
                                                     fastObjectListView1.AddObject(this.tempLog);
@@ -1956,7 +1944,7 @@ namespace norviRia
                                         else
                                         {
                                             toolStripStatusL1.Text = "Loading Message";
-                                            toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
+                                            toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath() + " )";
                                             if (this.tempLog != null)
                                             {
                                                 fastObjectListView1.AddObject(this.tempLog);
@@ -1971,14 +1959,14 @@ namespace norviRia
                                         {
                                             progressBar1.Maximum = messages.Count + 1;
                                             toolStripStatusL1.Text = "Loading Message";
-                                            toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
+                                            toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath() + " )";
                                             
                                         }));
                                         else
                                         {
                                             progressBar1.Maximum = messages.Count + 1;
                                             toolStripStatusL1.Text = "Loading Message";
-                                            toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
+                                            toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath() + " )";
                                         }
                                         if (messages.Count > 0)
                                         {
@@ -2040,7 +2028,7 @@ namespace norviRia
                                                         progressBar1.Value = counterstatus;
                                                         if (message.Subject != null)
                                                         {
-                                                            toolStripStatusL1.Text = "Saving Message " + counterstatus.ToString() + "/" + counter.ToString() + ": ( " + message.Subject.ToString() + " )";
+                                                            toolStripStatusL1.Text = "Saving Message " + counterstatus.ToString() + "/" + counter.ToString() + ": ( " + message.Subject + " )";
                                                         }
                                                         if (this.tempLog != null)
                                                         {
@@ -2051,7 +2039,7 @@ namespace norviRia
                                                     {
                                                         if (message.Subject != null)
                                                         {
-                                                            toolStripStatusL1.Text = "Saving Message " + counterstatus.ToString() + "/" + counter.ToString() + ": ( " + message.Subject.ToString() + " )";
+                                                            toolStripStatusL1.Text = "Saving Message " + counterstatus.ToString() + "/" + counter.ToString() + ": ( " + message.Subject + " )";
                                                         }
                                                         if (this.tempLog != null)
                                                         {
@@ -2093,12 +2081,12 @@ namespace norviRia
                                 try
                                 {
                                     FolderInfo folderInfo = personalStorage.GetFolderById(item.folderInfo.EntryId);
-                                    string EmlSaveDirectory = this.destinationPath + "\\" + GetValidFileName(folderInfo.RetrieveFullPath().ToString());
-                                    DirectoryInfo df = Directory.CreateDirectory(EmlSaveDirectory);
+                                    string EmlSaveDirectory = this.destinationPath + "\\" + GetValidFileName(folderInfo.RetrieveFullPath());
+                                    Directory.CreateDirectory(EmlSaveDirectory);
 
                                     this.tempLog = new savingLogProgress();
                                     this.tempLog.mailbox_name = this.DestinationStoreName;
-                                    this.tempLog.folder_path = folderInfo.RetrieveFullPath().ToString();
+                                    this.tempLog.folder_path = folderInfo.RetrieveFullPath();
                                     this.tempLog.loaded_message_count = folderInfo.ContentCount;
                                     this.tempLog.saved_message_count = 0;
                                     try
@@ -2107,7 +2095,7 @@ namespace norviRia
                                             progressBar1.Invoke(new MethodInvoker(delegate
                                             {
                                                 toolStripStatusL1.Text = "Loading Message";
-                                                toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
+                                                toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath() + " )";
                                                 if (this.tempLog != null)
                                                 {
                                                     fastObjectListView1.AddObject(this.tempLog);
@@ -2118,7 +2106,7 @@ namespace norviRia
                                         else
                                         {
                                             toolStripStatusL1.Text = "Loading Message";
-                                            toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
+                                            toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath() + " )";
                                             if (this.tempLog != null)
                                             {
                                                 fastObjectListView1.AddObject(this.tempLog);
@@ -2131,14 +2119,14 @@ namespace norviRia
                                             progressBar1.Invoke(new MethodInvoker(delegate
                                             {
                                                 progressBar1.Maximum = messages.Count + 1;
-                                                toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
+                                                toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath() + " )";
                                                 toolStripStatusL1.Text = "Loading Message";
                                             }));
                                         else
                                         {
                                             progressBar1.Maximum = messages.Count + 1;
                                             toolStripStatusL1.Text = "Loading Message";
-                                            toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath().ToString() + " )";
+                                            toolStripStatusL1.Text = "Extracting Folder: ( " + folderInfo.RetrieveFullPath() + " )";
                                         }
 
                                         if (messages.Count > 0)
@@ -2200,7 +2188,7 @@ namespace norviRia
                                                         progressBar1.Value = counterstatus;
                                                         if (message.Subject != null)
                                                         {
-                                                            toolStripStatusL1.Text = "Saving Message " + counterstatus.ToString() + "/" + counter.ToString() + ": ( " + message.Subject.ToString() + " )";
+                                                            toolStripStatusL1.Text = "Saving Message " + counterstatus.ToString() + "/" + counter.ToString() + ": ( " + message.Subject + " )";
                                                         }
                                                         if (this.tempLog != null)
                                                         {
@@ -2211,7 +2199,7 @@ namespace norviRia
                                                     {
                                                         if (message.Subject != null)
                                                         {
-                                                            toolStripStatusL1.Text = "Saving Message " + counterstatus.ToString() + "/" + counter.ToString() + ": ( " + message.Subject.ToString() + " )";
+                                                            toolStripStatusL1.Text = "Saving Message " + counterstatus.ToString() + "/" + counter.ToString() + ": ( " + message.Subject + " )";
                                                         }
                                                         if (this.tempLog != null)
                                                         {
