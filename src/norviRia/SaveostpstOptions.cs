@@ -249,10 +249,10 @@ namespace norviRia
         {
             try
             {
-                string[] tmp = FolderPath.Split(Path.DirectorySeparatorChar);
+                string[] folderNames = FolderPath.Split(Path.DirectorySeparatorChar);
                 FolderInfo tempFolderInfo = pst.RootFolder;
 
-                foreach (string folderName in tmp)
+                foreach (string folderName in folderNames)
                 {
                     if (pst != null)
                     {
@@ -298,7 +298,7 @@ namespace norviRia
         /// </summary>
         private string AddFolder(string folderPath, string FolderType)
         {
-            string[] tmp = folderPath.Split(Path.DirectorySeparatorChar);
+            string[] folderNames = folderPath.Split(Path.DirectorySeparatorChar);
             if (FolderType == "Appointment" || FolderType.ToLower().Contains("calendar") || FolderType.ToLower().Contains("appointment"))
             {
                 FolderType = "IPF.Appointment";
@@ -321,7 +321,7 @@ namespace norviRia
             }
             FolderInfo tempFolderInfo = pst.RootFolder;
 
-            foreach (string folderName in tmp)
+            foreach (string folderName in folderNames)
             {
                 if (pst != null)
                 {
@@ -1812,14 +1812,14 @@ namespace norviRia
                                                             // appended to the open writer. The temporary file is
                                                             // deleted afterwards, also when loading or writing it
                                                             // fails.
-                                                            string eValue = this.tempPath + "\\" + eSubject + ".eml";
-                                                            message.Save(eValue, Aspose.Email.SaveOptions.DefaultEml);
+                                                            string tempEmlPath = this.tempPath + "\\" + eSubject + ".eml";
+                                                            message.Save(tempEmlPath, Aspose.Email.SaveOptions.DefaultEml);
                                                              
                                                             try
                                                             {
-                                                                if (File.Exists(eValue))
+                                                                if (File.Exists(tempEmlPath))
                                                                 {
-                                                                    mbox.WriteMessage(Aspose.Email.MailMessage.Load(eValue));
+                                                                    mbox.WriteMessage(Aspose.Email.MailMessage.Load(tempEmlPath));
                                                                 }
                                                             }
                                                             catch
@@ -1827,7 +1827,7 @@ namespace norviRia
                                                             }
                                                             finally
                                                             {
-                                                                File.Delete(eValue);
+                                                                File.Delete(tempEmlPath);
                                                             }
                                                 
                                                         }
