@@ -91,10 +91,22 @@ namespace norviRia
                 SourceOSTPath = openFile.FileName;
                 FolderList.Clear();
                 treeView1.Nodes.Clear();
-                // Read only and closed again, so that the export can open the file itself.
-                using (PersonalStorage personalStorage = PersonalStorage.FromFile(SourceOSTPath, false))
+                ExportBtn.Enabled = false;
+                try
                 {
-                    AddFolders(personalStorage.RootFolder, treeView1.Nodes);
+                    // Read only and closed again, so that the export can open the file itself.
+                    using (PersonalStorage personalStorage = PersonalStorage.FromFile(SourceOSTPath, false))
+                    {
+                        AddFolders(personalStorage.RootFolder, treeView1.Nodes);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    // A file that cannot be read leaves nothing to export; a damaged one may have added some folders.
+                    FolderList.Clear();
+                    treeView1.Nodes.Clear();
+                    MessageBox.Show("The OST/PST file could not be opened: " + ex.Message, pd.pd_title);
+                    return;
                 }
                 treeView1.ExpandAll();
                 ExportBtn.Enabled = true;
